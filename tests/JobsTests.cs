@@ -222,16 +222,22 @@ namespace justaCal.Tests
       Assert.True (done ());
     }
     // Runs open, which shows a modal form; once a form that ready accepts is up, runs then on it, which closes it.
+    // Forms still open after 10 seconds are closed and the test fails.
     static Form Modal (Func<Form, bool> ready, Action<Form> then, Action open)
     {
       Form shown = null;
       Exception error = null;
+      DateTime until = DateTime.Now.AddSeconds (10);
       var timer = new Timer { Interval = 20 };
       timer.Tick += (s, e) =>
       {
-        shown = Application.OpenForms.Cast<Form> ().FirstOrDefault (ready);
-        if (shown == null) return;
-        timer.Stop ();
+        if (DateTime.Now > until)
+        {
+          timer.Stop ();
+          error = error ?? new TimeoutException (shown == null ? "the form did not come up" : "the form did not close");
+          foreach (Form f in Application.OpenForms.Cast<Form> ().Reverse ().ToArray ()) f.Close ();
+        }
+        if (error != null || shown != null || (shown = Application.OpenForms.Cast<Form> ().FirstOrDefault (ready)) == null) return;
         try { then (shown); }
         catch (Exception x) { error = x; shown.Close (); }
       };

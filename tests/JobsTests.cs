@@ -49,8 +49,9 @@ namespace justaCal.Tests
     public void PickMonth_ShowsThatMonthUnderItsWeekdays (int year, int month, int firstWeekday, int days)
     {
       frmMain f = Start ();
-      ((ComboBox) f.Controls["cmbMonth"]).SelectedIndex = month - 1;
+      ((ComboBox) f.Controls["cmbMonth"]).SelectedIndex = month % 12;
       Type (f, year.ToString ());
+      ((ComboBox) f.Controls["cmbMonth"]).SelectedIndex = month - 1;
       Assert.Equal (Grid (firstWeekday, days), Grid (f));
     }
 

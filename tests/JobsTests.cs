@@ -131,7 +131,7 @@ namespace justaCal.Tests
       foreach (var way in new[] { new { open = (Action) (() => Click (f.Controls["lblAboutOptions"])), close = "btnOK" },
                                   new { open = (Action) (() => Menu (f, "About").PerformClick ()), close = "lblClose" } })
       {
-        Form about = Modal (x => x is About && x.Opacity >= 1, x =>
+        Form about = Modal (AboutFadedIn, x =>
         {
           Assert.Equal (new object[] { Environment.UserName, Environment.UserDomainName, "Serial number: SFQ171-EV720812-F5HX7-2" },
                         Find<ListBox> (x, "listBoxLicense").Items.Cast<object> ().ToArray ());
@@ -144,14 +144,11 @@ namespace justaCal.Tests
     [Fact]
     public void SystemInfo_RunsMsinfo32OrWarnsWhereItCannotStart ()
     {
-      Modal (x => x is About && x.Opacity >= 1, about =>
+      Modal (AboutFadedIn, about =>
       {
         Control button = Find<Control> (about, "btnSysInfo");
         Assert.Equal ("", Launched ("msinfo32", () => Click (button)));
-        string path = Environment.GetEnvironmentVariable ("PATH");
-        Environment.SetEnvironmentVariable ("PATH", tempDir);
-        try { Assert.NotNull (Modal (x => x.Text == "justaCal Warning", x => x.Close (), () => Click (button))); }
-        finally { Environment.SetEnvironmentVariable ("PATH", path); }
+        WithPath (tempDir, () => Assert.NotNull (Modal (x => x.Text == "justaCal Warning", x => x.Close (), () => Click (button))));
         about.Close ();
       }, () => Click (Start ().Controls["lblAboutOptions"]));
     }
@@ -159,7 +156,7 @@ namespace justaCal.Tests
     [Fact]
     public void HomePageLink_SwallowsWhatTheShellCannotOpen ()
     {
-      Modal (x => x is About && x.Opacity >= 1, about =>
+      Modal (AboutFadedIn, about =>
       {
         LinkLabel link = Find<LinkLabel> (about, "linkLabelHomePage");
         typeof (LinkLabel).GetMethod ("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke (link, new object[] { new LinkLabelLinkClickedEventArgs (link.Links[0]) });
@@ -254,12 +251,20 @@ namespace justaCal.Tests
       string dir = Directory.CreateDirectory (Path.Combine (tempDir, Guid.NewGuid ().ToString ())).FullName, script = Path.Combine (dir, name);
       File.WriteAllText (script, "#!/bin/sh\necho \"$@\" > \"$0.tmp\" && mv \"$0.tmp\" \"$0.args\"\n");
       Process.Start ("chmod", "+x " + script).WaitForExit ();
-      string path = Environment.GetEnvironmentVariable ("PATH");
-      Environment.SetEnvironmentVariable ("PATH", dir + ":" + path);
-      try { act (); }
-      finally { Environment.SetEnvironmentVariable ("PATH", path); }
+      WithPath (dir + ":" + Environment.GetEnvironmentVariable ("PATH"), act);
       Pump (() => File.Exists (script + ".args"));
       return File.ReadAllText (script + ".args").Trim ();
+    }
+    static void WithPath (string path, Action act)
+    {
+      string old = Environment.GetEnvironmentVariable ("PATH");
+      Environment.SetEnvironmentVariable ("PATH", path);
+      try { act (); }
+      finally { Environment.SetEnvironmentVariable ("PATH", old); }
+    }
+    static bool AboutFadedIn (Form f)
+    {
+      return f is About && f.Opacity >= 1;
     }
     static void Click (Control c)
     {

@@ -19,6 +19,8 @@ namespace justaCal.Tests
     {
       // Mono keeps HKLM in files: these tests use a registry of their own, not the machine's.
       Environment.SetEnvironmentVariable ("MONO_REGISTRY_PATH", Path.Combine (tempDir, "registry"));
+      // As the README starts it: the forms keep their designer sizes.
+      Environment.SetEnvironmentVariable ("MONO_MWF_SCALING", "disable");
     }
     public void Dispose ()
     {
@@ -99,7 +101,7 @@ namespace justaCal.Tests
       Click (arrow);
       Pump (() => arrow.Text == ">");
       Assert.Equal (right, f.Right);
-      Assert.True (f.Width > 10);
+      Assert.True (f.ClientRectangle.Contains (f.Controls["lblClose"].Bounds));
     }
 
     [Fact]

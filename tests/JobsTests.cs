@@ -55,6 +55,8 @@ namespace justaCal.Tests
       Type (f, year.ToString ());
       ((ComboBox) f.Controls["cmbMonth"]).SelectedIndex = month - 1;
       Assert.Equal (Grid (firstWeekday, days), Grid (f));
+      // Not today's month: no day is highlighted as today.
+      Assert.DoesNotContain (Enumerable.Range (0, 42), i => f.Controls["lblDates" + i].BackColor == SystemColors.ActiveCaption);
     }
 
     [Fact]
@@ -109,14 +111,24 @@ namespace justaCal.Tests
     {
       MenuItem startup = Menu (Start (), "Load justaCal on startup");
       Assert.False (startup.Checked);
+      // A registry this user cannot write (here its folder cannot be made): a warning, and the mark stays.
+      string blocked = Path.Combine (tempDir, "registry", "LocalMachine", "software");
+      File.WriteAllText (blocked, "");
+      Modal (x => x.Text == "justaCal Warning", x => x.Close (), () => startup.PerformClick ());
+      File.Delete (blocked);
+      Assert.False (startup.Checked);
       startup.PerformClick ();
       Assert.True (startup.Checked);
       Assert.Equal (Application.ExecutablePath, RunKey ().GetValue ("justaCal"));
-      Assert.True (Menu (Start (), "Load justaCal on startup").Checked);
+      MenuItem second = Menu (Start (), "Load justaCal on startup");
+      Assert.True (second.Checked);
       startup.PerformClick ();
       Assert.False (startup.Checked);
       Assert.Null (RunKey ().GetValue ("justaCal"));
       Assert.False (Menu (Start (), "Load justaCal on startup").Checked);
+      // A second window still showing the mark unchecks it, though the value is already gone.
+      Assert.Null (Modal (x => x.Text == "justaCal Warning", x => x.Close (), () => second.PerformClick ()));
+      Assert.False (second.Checked);
     }
 
     [Fact]

@@ -114,7 +114,7 @@ namespace justaCal.Tests
       // A registry this user cannot write (here its folder cannot be made): a warning, and the mark stays.
       string blocked = Path.Combine (tempDir, "registry", "LocalMachine", "software");
       File.WriteAllText (blocked, "");
-      Modal (x => x.Text == "justaCal Warning", x => x.Close (), () => startup.PerformClick ());
+      Assert.NotNull (Warning (() => startup.PerformClick ()));
       File.Delete (blocked);
       Assert.False (startup.Checked);
       startup.PerformClick ();
@@ -127,7 +127,7 @@ namespace justaCal.Tests
       Assert.Null (RunKey ().GetValue ("justaCal"));
       Assert.False (Menu (Start (), "Load justaCal on startup").Checked);
       // A second window still showing the mark unchecks it, though the value is already gone.
-      Assert.Null (Modal (x => x.Text == "justaCal Warning", x => x.Close (), () => second.PerformClick ()));
+      Assert.Null (Warning (() => second.PerformClick ()));
       Assert.False (second.Checked);
     }
 
@@ -162,7 +162,7 @@ namespace justaCal.Tests
       {
         Control button = Find<Control> (about, "btnSysInfo");
         Assert.Equal ("", Launched ("msinfo32", () => Click (button)));
-        WithPath (tempDir, () => Assert.NotNull (Modal (x => x.Text == "justaCal Warning", x => x.Close (), () => Click (button))));
+        WithPath (tempDir, () => Assert.NotNull (Warning (() => Click (button))));
         about.Close ();
       }, () => Click (Start ().Controls["lblAboutOptions"]));
     }
@@ -275,6 +275,11 @@ namespace justaCal.Tests
       Environment.SetEnvironmentVariable ("PATH", path);
       try { act (); }
       finally { Environment.SetEnvironmentVariable ("PATH", old); }
+    }
+    // Runs act; returns the "justaCal Warning" box that it brought up, closed, or null where none came up.
+    static Form Warning (Action act)
+    {
+      return Modal (x => x.Text == "justaCal Warning", x => x.Close (), act);
     }
     static bool AboutFadedIn (Form f)
     {

@@ -179,7 +179,7 @@ namespace justaCal
 			this.lblAboutOptions.Size = new System.Drawing.Size(12, 12);
 			this.lblAboutOptions.TabIndex = 9;
 			this.toolTips.SetToolTip(this.lblAboutOptions, " About ");
-			this.lblAboutOptions.Click += new System.EventHandler(this.labelAboutOptions_Click);
+			this.lblAboutOptions.Click += new System.EventHandler(this.lblAboutOptions_Click);
 			this.lblClose.BackColor = System.Drawing.Color.Transparent;
 			this.lblClose.Location = new System.Drawing.Point(187, 6);
 			this.lblClose.Name = "lblClose";
@@ -767,13 +767,13 @@ namespace justaCal
 			Location = new Point(rectScr.Width-this.Width,rectScr.Height-this.Height);
 
 			// Check for startup status.
-			RegistryKey hkml = Registry.LocalMachine;
-			RegistryKey ripCurrentVersionRun = hkml.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
+			RegistryKey hklm = Registry.LocalMachine;
+			RegistryKey rkCurrentVersionRun = hklm.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
 
 			// If the startup entry exists - set checkbox.
-			if(ripCurrentVersionRun!=null)
+			if(rkCurrentVersionRun!=null)
 			{
-				if(ripCurrentVersionRun.GetValue("justaCal")!=null)
+				if(rkCurrentVersionRun.GetValue("justaCal")!=null)
 				{
 					menuStartup.Checked=true;
 				}
@@ -797,7 +797,7 @@ namespace justaCal
 			if(this.Opacity == 1) {timerFadeIn.Enabled = false;}
 		}
 
-		private void labelAboutOptions_Click(object sender, System.EventArgs e)
+		private void lblAboutOptions_Click(object sender, System.EventArgs e)
 		// Display the about screen
 		{
 			if(aboutScreen==null)
@@ -931,15 +931,15 @@ namespace justaCal
 			menuStartup.Checked = !menuStartup.Checked;
 			try
 			{
-				RegistryKey hkml = Registry.LocalMachine;
-				RegistryKey ripCurrentVersionRun = hkml.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
+				RegistryKey hklm = Registry.LocalMachine;
+				RegistryKey rkCurrentVersionRun = hklm.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
 				if(menuStartup.Checked==false)
 				{
-					ripCurrentVersionRun.DeleteValue("justaCal",false);
+					rkCurrentVersionRun.DeleteValue("justaCal",false);
 				}
 				else
 				{
-					ripCurrentVersionRun.SetValue("justaCal",Application.ExecutablePath.ToString());
+					rkCurrentVersionRun.SetValue("justaCal",Application.ExecutablePath.ToString());
 				}
 			}
 			catch
@@ -953,7 +953,7 @@ namespace justaCal
 		private void menuAbout_Click(object sender, System.EventArgs e)
 		// Reuse the about label's click handler
 		{
-			this.labelAboutOptions_Click(sender,e);
+			this.lblAboutOptions_Click(sender,e);
 		}
 
 		private void menuExit_Click(object sender, System.EventArgs e)

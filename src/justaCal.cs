@@ -351,22 +351,22 @@ namespace justaCal
     {
       System.Drawing.Drawing2D.GraphicsPath graphicsPath = new System.Drawing.Drawing2D.GraphicsPath ();
       Color colorTransparent = bitmap.GetPixel (0, 0);
-      int colorOpaque = 0;
+      int columnOpaque = 0;
       for (int row = 0; row < bitmap.Height; row ++)
       {
-        colorOpaque = 0;
+        columnOpaque = 0;
         for (int column = 0; column < bitmap.Width; column ++)
         {
           if (bitmap.GetPixel (column, row) != colorTransparent)
           {
-            colorOpaque = column;
+            columnOpaque = column;
             int columnNext = column;
-            for(columnNext = colorOpaque; columnNext < bitmap.Width; columnNext ++)
+            for(columnNext = columnOpaque; columnNext < bitmap.Width; columnNext ++)
             {
               if (bitmap.GetPixel (columnNext, row) == colorTransparent)
                 break;
             }
-            graphicsPath.AddRectangle (new System.Drawing.Rectangle (colorOpaque, row, columnNext - colorOpaque, 1));
+            graphicsPath.AddRectangle (new System.Drawing.Rectangle (columnOpaque, row, columnNext - columnOpaque, 1));
             column = columnNext;
           }
         }

@@ -739,8 +739,7 @@ namespace justaCal
 		[STAThread]
 		static void Main() 
 		{
-			frmMain frmMain = new frmMain();
-			Application.Run(frmMain);
+			Application.Run(new frmMain());
 		}
 
 		private void frmMain_Load(object sender, System.EventArgs e)
@@ -818,9 +817,6 @@ namespace justaCal
 		private void lblSlider_Click(object sender, System.EventArgs e)
 		// Show slider, choose which timer
 		{
-			// Get the current Screen.Working Area
-			Rectangle rectScr = Screen.PrimaryScreen.WorkingArea;
-
 			// If the arrow currently points in the '>' direction, slide the calendar to the screen edge.
 			// Else, bring it back.
 			if(lblSlideDirection.Text==">")
@@ -939,7 +935,7 @@ namespace justaCal
 				}
 				else
 				{
-					rkCurrentVersionRun.SetValue("justaCal",Application.ExecutablePath.ToString());
+					rkCurrentVersionRun.SetValue("justaCal",Application.ExecutablePath);
 				}
 			}
 			catch
@@ -972,8 +968,7 @@ namespace justaCal
 			int[] dayCounter = new int[42];
 			string[] date = new string[42];
 
-			int numOne = 1;
-			DateTime dt = new DateTime(iYear,iMonth,numOne);
+			DateTime dt = new DateTime(iYear,iMonth,1);
 
 			int iFirstDayOfWeek = Convert.ToInt32(dt.DayOfWeek);
 			int loopUntilDay = DateTime.DaysInMonth(iYear,iMonth);

@@ -255,7 +255,7 @@ namespace justaCal
       this.Opacity = 0;
       this.ShowInTaskbar = false;
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-      this.Text = "About justaCal " + "1.2.2";
+      this.Text = "About justaCal 1.2.2";
       this.TopMost = true;
       this.Load += new System.EventHandler (this.About_Load);
       this.groupBox.ResumeLayout (false);
